@@ -6,9 +6,7 @@ using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
-using Microsoft.SharePoint.Upgrade;
 using System.DirectoryServices;
 
 using PelriRia.SharePoint.Explorer.Information;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Collections.Specialized;
 using PelriRia.SharePoint.Explorer.Utilities;
 using System.Reflection;
-using PelriRia.SharePoint.Explorer.CodeForm.Controls;
 
 namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 {

@@ -1,0 +1,8 @@
+namespace PelriRia.SharePoint.Explorer.Utilities
+{
+	public enum CodeLanguage
+	{
+		CSharp,
+		VBNet
+	}
+}
