@@ -21,5 +21,27 @@ namespace PelriRia.SharePoint.Explorer.Tests
 				Assert.Equal("Contoso Explorer for SharePoint :: Start Page", mainForm.Text);
 			});
 		}
+
+		[Fact]
+		public void AsyncModeMenuAndButtonStayInStepAndAreKept()
+		{
+			MLTestHelper.Run(delegate {
+				MLTestHelper.ResetSettings();
+				MLMainForm mainForm = MLTestHelper.StartMainForm();
+				MLTestHelper.Click(mainForm, "asyncModeToolStripMenuItem");
+				Assert.True(mainForm.Async.Checked);
+				mainForm.Close();
+
+				Properties.Settings.Default.Reload();
+				Assert.True(Properties.Settings.Default.UseAsyncMethod);
+				MLMainForm nextStart = MLTestHelper.StartMainForm();
+				Assert.True(nextStart.asyncModeToolStripMenuItem.Checked);
+				Assert.True(nextStart.Async.Checked);
+
+				MLTestHelper.Click(nextStart, "Async");
+				Assert.False(nextStart.asyncModeToolStripMenuItem.Checked);
+				Assert.False(Properties.Settings.Default.UseAsyncMethod);
+			});
+		}
 	}
 }
