@@ -7,6 +7,8 @@ namespace PelriRia.SharePoint.Explorer.Docking
 	{
 		private Form form;
 		private string tabText;
+		private DockPanel dockPanel;
+		private DockPane pane;
 
 		public DockContentHandler(Form form)
 		{
@@ -24,13 +26,31 @@ namespace PelriRia.SharePoint.Explorer.Docking
 			set { tabText = value; }
 		}
 
+		internal DockPanel DockPanel
+		{
+			get { return dockPanel; }
+			set { dockPanel = value; }
+		}
+
+		internal DockPane Pane
+		{
+			get { return pane; }
+			set { pane = value; }
+		}
+
 		public void Close()
 		{
 			form.Close();
 		}
 
+		/// <summary>
+		/// Moves the content into a new pane made of proportion of pane's area on the alignment side.
+		/// </summary>
 		public void Show(DockPane pane, DockAlignment alignment, double proportion)
 		{
+			DockPane newPane = new DockPane();
+			newPane.Area = pane.Split(alignment, proportion);
+			dockPanel.MoveContent(Content, newPane);
 		}
 	}
 }
