@@ -26,7 +26,6 @@ namespace PelriRia.SharePoint.Explorer.Docking
 		private IDockContent activeAutoHideContent;
 
 		public event EventHandler ActiveDocumentChanged;
-		public event EventHandler<DockContentEventArgs> ContentRemoved;
 
 		public DockPanel()
 		{
@@ -183,9 +182,6 @@ namespace PelriRia.SharePoint.Explorer.Docking
 				}
 			}
 			Invalidate();
-			if (ContentRemoved != null) {
-				ContentRemoved(this, new DockContentEventArgs(content));
-			}
 			OnActiveDocumentChanged();
 		}
 
