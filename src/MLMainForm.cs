@@ -544,7 +544,7 @@ namespace PelriRia.SharePoint.Explorer
 					error = "---------Errors-------- \n";
 					foreach (string errString in errorsCollection) {
 						errorsNumber += 1;
-						error += string.Format("{0} -> {1}", errorsNumber.ToString(), errString);
+						error += string.Format("{0} -> {1}\n", errorsNumber.ToString(), errString);
 					}
 					MessageBox.Show(error, Properties.Resources.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				} else if (resultBrowser == null || resultBrowser.ReturnValue == null) {
