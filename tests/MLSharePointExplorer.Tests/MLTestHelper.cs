@@ -29,6 +29,8 @@ namespace PelriRia.SharePoint.Explorer.Tests
 			Exception error = null;
 			Thread thread = new Thread(delegate() {
 				try {
+					WindowsFormsSynchronizationContext.AutoInstall = false;
+					SynchronizationContext.SetSynchronizationContext(new MLThreadContext());
 					body();
 				} catch (Exception ex) {
 					error = ex;
@@ -148,6 +150,26 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		public static string MessageText(Form messageBox)
 		{
 			return Field<string>(messageBox, "msgbox_text");
+		}
+
+		/// <summary>
+		/// Posts to the thread that made it, as BackgroundWorker completions need. Mono's
+		/// WindowsFormsSynchronizationContext posts to the first thread that made a control, an
+		/// earlier test's thread.
+		/// </summary>
+		private class MLThreadContext : SynchronizationContext
+		{
+			private Control control = new Control();
+
+			public MLThreadContext()
+			{
+				control.CreateControl();
+			}
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				control.BeginInvoke(d, new object[] { state });
+			}
 		}
 
 		private static List<Form> OpenForms()
