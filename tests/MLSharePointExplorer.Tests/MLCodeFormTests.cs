@@ -37,21 +37,19 @@ namespace PelriRia.SharePoint.Explorer.Tests
 	public class MLCodeFormTests
 	{
 		/// <summary>
-		/// Opens a code window as codeWindowToolStripMenuItem does with the farm and its
-		/// GetHashCode checked on the start page.
+		/// Checks the farm and its GetHashCode on the start page and opens a code window through
+		/// Tools > New Code Window.
 		/// </summary>
-		private static MLCodeForm OpenCodeWindow(MLMainForm mainForm, string language)
+		private static MLCodeForm OpenCodeWindow(string language, out MLMainForm mainForm)
 		{
 			Properties.Settings.Default.CodeLanguage = language;
-			Dictionary<string, object> parameters = new Dictionary<string, object>();
-			parameters.Add("local1", SPFarm.Local);
-			parameters.Add("getHashCode2", new MLMethodParameter(SPFarm.Local, typeof(object).GetMethod("GetHashCode")));
-			MLCodeForm codeForm = new MLCodeForm();
-			codeForm.CodeLanguage = (CodeLanguage)Enum.Parse(typeof(CodeLanguage), language);
-			codeForm.ParametersObject = parameters;
-			codeForm.MainForm = mainForm;
-			codeForm.Show(mainForm.dockPanel);
-			return codeForm;
+			mainForm = MLTestHelper.StartMainForm();
+			TreeNode farm = MLTestHelper.Field<TreeView>(MLTestHelper.Browser(mainForm, "Start Page"), "treeView").Nodes[0];
+			farm.Checked = true;
+			farm.Expand();
+			farm.Nodes["GetHashCode"].Checked = true;
+			MLTestHelper.Click(mainForm, "codeWindowToolStripMenuItem");
+			return (MLCodeForm)mainForm.dockPanel.ActiveDocument;
 		}
 
 		private static void RunCode(MLCodeForm codeForm, string code)
@@ -61,16 +59,16 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		}
 
 		[Theory]
-		[InlineData("CSharp", "SPFarm local1", "System.Reflection.MethodInfo getHashCode2", "browser.ReturnValue = null;", "browser.ReturnValue = local1.Name; browser.Text = \"Farm\";")]
-		[InlineData("VBNet", "local1 As Microsoft.SharePoint.Administration.SPFarm", "getHashCode2 As System.Reflection.MethodInfo", "browser.ReturnValue = Nothing", "browser.ReturnValue = local1.Name : browser.Text = \"Farm\"")]
+		[InlineData("CSharp", "SPFarm \\w+1\r\n", "System.Reflection.MethodInfo getHashCode2", "browser.ReturnValue = null;", "browser.ReturnValue = mo_getHashCode2.Name; browser.Text = \"Farm\";")]
+		[InlineData("VBNet", "\\w+1 As Microsoft.SharePoint.Administration.SPFarm", "getHashCode2 As System.Reflection.MethodInfo", "browser.ReturnValue = Nothing", "browser.ReturnValue = mo_getHashCode2.Name : browser.Text = \"Farm\"")]
 		public void CodeWindowRunsAScriptOnTheCheckedFarm(string language, string farmParameter, string methodParameter, string returnLine, string newReturnLine)
 		{
 			MLTestHelper.Run(delegate {
 				MLTestHelper.ResetSettings();
-				MLMainForm mainForm = MLTestHelper.StartMainForm();
-				MLCodeForm codeForm = OpenCodeWindow(mainForm, language);
+				MLMainForm mainForm;
+				MLCodeForm codeForm = OpenCodeWindow(language, out mainForm);
 				string code = MLTestHelper.Field<TextBox>(codeForm, "codeTextBox").Text;
-				Assert.Contains(farmParameter, code);
+				Assert.Matches(farmParameter, code);
 				Assert.Contains(methodParameter, code);
 				Assert.Contains("mo_getHashCode2.GetHashCode()", code);
 
@@ -84,8 +82,8 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		{
 			MLTestHelper.Run(delegate {
 				MLTestHelper.ResetSettings();
-				MLMainForm mainForm = MLTestHelper.StartMainForm();
-				MLCodeForm codeForm = OpenCodeWindow(mainForm, "CSharp");
+				MLMainForm mainForm;
+				MLCodeForm codeForm = OpenCodeWindow("CSharp", out mainForm);
 				string code = MLTestHelper.Field<TextBox>(codeForm, "codeTextBox").Text;
 
 				RunCode(codeForm, code.Replace("browser.ReturnValue = null;", "browser.ReturnValue = new object[] { 1, \"two\" };"));
