@@ -21,13 +21,19 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		private static ModalHandler modalHandler;
 		private static List<Form> seenModals = new List<Form>();
 
+		private static Thread uiThread;
+		private static ThreadStart work;
+		private static AutoResetEvent workGiven = new AutoResetEvent(false);
+		private static AutoResetEvent workDone = new AutoResetEvent(false);
+
 		/// <summary>
-		/// Runs body on a new STA thread and rethrows what it throws.
+		/// Runs body on the one STA thread that all tests share (under Mono a BackgroundWorker
+		/// completes only on the first thread that made a control) and rethrows what it throws.
 		/// </summary>
 		public static void Run(ThreadStart body)
 		{
 			Exception error = null;
-			Thread thread = new Thread(delegate() {
+			work = delegate() {
 				try {
 					body();
 				} catch (Exception ex) {
@@ -38,10 +44,20 @@ namespace PelriRia.SharePoint.Explorer.Tests
 						form.Dispose();
 					}
 				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			};
+			if (uiThread == null) {
+				uiThread = new Thread(delegate() {
+					while (workGiven.WaitOne()) {
+						work();
+						workDone.Set();
+					}
+				});
+				uiThread.IsBackground = true;
+				uiThread.SetApartmentState(ApartmentState.STA);
+				uiThread.Start();
+			}
+			workGiven.Set();
+			workDone.WaitOne();
 			if (error != null) {
 				throw new TargetInvocationException(error.Message, error);
 			}
