@@ -710,8 +710,6 @@ namespace PelriRia.SharePoint.Explorer
 			// Added before Save so the reference persists even when nothing was imported.
 			if (!Properties.Settings.Default.references.Contains(dllPath)) {
 				Properties.Settings.Default.references.Add(dllPath);
-				// Set again: Mono saves a setting still at its default only when it is set.
-				Properties.Settings.Default.references = Properties.Settings.Default.references;
 			}
             
 			// Cleared whatever the outcome, so the first-start prompt appears once. This Save also

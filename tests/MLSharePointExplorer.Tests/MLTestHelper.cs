@@ -35,8 +35,6 @@ namespace PelriRia.SharePoint.Explorer.Tests
 			Exception error = null;
 			work = delegate() {
 				try {
-					WindowsFormsSynchronizationContext.AutoInstall = false;
-					SynchronizationContext.SetSynchronizationContext(new MLThreadContext());
 					body();
 				} catch (Exception ex) {
 					error = ex;
@@ -173,21 +171,6 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		/// WindowsFormsSynchronizationContext posts to the first thread that made a control, an
 		/// earlier test's thread.
 		/// </summary>
-		private class MLThreadContext : SynchronizationContext
-		{
-			private Control control = new Control();
-
-			public MLThreadContext()
-			{
-				control.CreateControl();
-			}
-
-			public override void Post(SendOrPostCallback d, object state)
-			{
-				control.BeginInvoke(d, new object[] { state });
-			}
-		}
-
 		private static List<Form> OpenForms()
 		{
 			List<Form> forms = new List<Form>();
