@@ -71,6 +71,7 @@ namespace PelriRia.SharePoint.Explorer.Managment
 			//namespacesBox
 			//
 			this.namespacesBox.Location = new System.Drawing.Point(12, 114);
+			this.namespacesBox.AcceptsReturn = true;
 			this.namespacesBox.Multiline = true;
 			this.namespacesBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.namespacesBox.Size = new System.Drawing.Size(440, 80);
@@ -85,6 +86,7 @@ namespace PelriRia.SharePoint.Explorer.Managment
 			//referencesBox
 			//
 			this.referencesBox.Location = new System.Drawing.Point(12, 220);
+			this.referencesBox.AcceptsReturn = true;
 			this.referencesBox.Multiline = true;
 			this.referencesBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.referencesBox.Size = new System.Drawing.Size(440, 80);
@@ -99,6 +101,7 @@ namespace PelriRia.SharePoint.Explorer.Managment
 			//rulesBox
 			//
 			this.rulesBox.Location = new System.Drawing.Point(12, 326);
+			this.rulesBox.AcceptsReturn = true;
 			this.rulesBox.Multiline = true;
 			this.rulesBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.rulesBox.Size = new System.Drawing.Size(440, 80);

@@ -31,6 +31,7 @@ namespace PelriRia.SharePoint.Explorer.Managment
 			settings.references = ToCollection(referencesBox);
 			settings.rulesToDisplay = ToCollection(rulesBox);
 			settings.Save();
+			Utilities.MLUtils.AddRules();
 		}
 
 		private static string[] ToLines(StringCollection items)

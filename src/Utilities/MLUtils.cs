@@ -28,8 +28,8 @@ namespace PelriRia.SharePoint.Explorer.Utilities
 
 		/// <summary>
 		/// Reads rulesToDisplay anew, one rule a line: "name;title;kind;hidden", where kind is
-		/// Field, Property or Method and hidden is true or false. A line of another shape is
-		/// passed over.
+		/// Field, Property or Method and hidden is true or false. A line of another shape, or
+		/// whose kind or hidden does not parse, is passed over.
 		/// </summary>
 		public static void AddRules()
 		{
@@ -37,10 +37,11 @@ namespace PelriRia.SharePoint.Explorer.Utilities
 			foreach (string line in Settings.Default.rulesToDisplay)
 			{
 				string[] parts = line.Split(';');
-				if (parts.Length == 4)
+				MLRuleProperty.MLType kind;
+				bool hidden;
+				if (parts.Length == 4 && Enum.TryParse(parts[2].Trim(), true, out kind) && bool.TryParse(parts[3].Trim(), out hidden))
 				{
-					MLRuleProperty.MLType kind = (MLRuleProperty.MLType)Enum.Parse(typeof(MLRuleProperty.MLType), parts[2].Trim(), true);
-					rules.Add(new MLRuleProperty(parts[0].Trim(), parts[1].Trim(), kind, Convert.ToBoolean(parts[3].Trim())));
+					rules.Add(new MLRuleProperty(parts[0].Trim(), parts[1].Trim(), kind, hidden));
 				}
 			}
 		}

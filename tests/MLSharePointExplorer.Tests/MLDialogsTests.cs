@@ -57,6 +57,15 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		}
 
 		[Fact]
+		public void HelpContentsReturnsWithoutAnException()
+		{
+			MLTestHelper.Run(delegate {
+				MLTestHelper.ResetSettings();
+MLTestHelper.Click(MLTestHelper.StartMainForm(), "contentsToolStripMenuItem");
+			});
+		}
+
+		[Fact]
 		public void FirstStartImportsTheOlderVersionsSettings()
 		{
 			// Mono names the folder after the assembly that asks, here the program.

@@ -125,11 +125,16 @@ namespace PelriRia.SharePoint.Explorer.Tests
 				Assert.Equal("Farm name = " + SPFarm.Local.Name, Child(farm, "Name").Text);
 				Assert.Equal("name = " + SPFarm.Local.Name, Child(farm, "name").Text);
 
-				Properties.Settings.Default.rulesToDisplay[0] = "Name;Farm name;Property;true";
-				MLUtils.AddRules();
-				TreeNode local = Child(farm, "Local");
-				Assert.Null(Child(local, "Name"));
-				Assert.NotNull(Child(local, "name"));
+				// Set with Options' OK, a mistyped line among them: a browser opened next uses the others.
+				MLTestHelper.OnModal(delegate(Form dialog) {
+					MLTestHelper.Field<TextBox>(dialog, "rulesBox").Lines = new string[] { "Name;Farm name;Propety;false", "Message;;Property;true" };
+					MLTestHelper.Field<Button>(dialog, "okButton").PerformClick();
+				});
+				MLTestHelper.Click(mainForm, "optionsToolStripMenuItem");
+				mainForm.DisplayException(new MLSampleException());
+				TreeNode root = Root(mainForm, "Exception: outer", 0);
+				Assert.Null(Child(root, "Message"));
+				Assert.NotNull(Child(root, "InnerException"));
 			});
 		}
 

@@ -40,6 +40,7 @@ namespace PelriRia.SharePoint.Explorer.Tests
 					break;
 				}
 			}
+			button.HideDropDown();
 		}
 
 		private static int Results(MLMainForm mainForm, string text)
@@ -122,6 +123,7 @@ namespace PelriRia.SharePoint.Explorer.Tests
 				MLTestHelper.Click(mainForm, "manageToolStripMenuItem");
 				ToolStripMenuItem menu = MLTestHelper.Field<ToolStripMenuItem>(mainForm, "startupScriptsToolStripMenuItem");
 				menu.ShowDropDown();
+				menu.HideDropDown();
 				Assert.Equal(4, menu.DropDownItems.Count);
 				Assert.Equal("\\s\\b.vb", menu.DropDownItems[0].Text);
 				Assert.Equal("a.cs", menu.DropDownItems[1].Text);

@@ -68,6 +68,8 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		/// </summary>
 		public static void ResetSettings()
 		{
+			// Mono's Reset() resets only the values already loaded: reading one loads them all.
+			object loaded = Properties.Settings.Default.firstStart;
 			Properties.Settings.Default.Reset();
 			Properties.Settings.Default.firstStart = false;
 			Properties.Settings.Default.Save();
