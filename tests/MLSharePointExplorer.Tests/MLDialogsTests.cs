@@ -61,7 +61,7 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		{
 			MLTestHelper.Run(delegate {
 				MLTestHelper.ResetSettings();
-MLTestHelper.Click(MLTestHelper.StartMainForm(), "contentsToolStripMenuItem");
+				MLTestHelper.Click(MLTestHelper.StartMainForm(), "contentsToolStripMenuItem");
 			});
 		}
 
