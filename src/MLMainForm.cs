@@ -202,7 +202,16 @@ namespace PelriRia.SharePoint.Explorer
 					}
 					if (Properties.Settings.Default.UseAsyncMethod) {
 						BackgroundWorker executorWorker = new BackgroundWorker();
-						executorWorker.RunWorkerCompleted += startupScriptsExecutor_RunWorkerCompleted;
+						string scriptToOpen = e.ClickedItem.Tag as string;
+						// A failure is reported back on the UI thread as in sync mode, with the
+						// unresolved Tag.
+						executorWorker.RunWorkerCompleted += delegate(object worker, RunWorkerCompletedEventArgs completed) {
+							if (completed.Error != null) {
+								CheckExceptionToDisplay(completed.Error, scriptToOpen);
+							} else {
+								startupScriptsExecutor_RunWorkerCompleted(worker, completed);
+							}
+						};
 						executorWorker.DoWork += startupScriptsExecutor_DoWork;
 						executorWorker.RunWorkerAsync(resolvedScriptFile);
 					} else {
@@ -392,7 +401,9 @@ namespace PelriRia.SharePoint.Explorer
 					users.AddRange(ExecuteDefaultStartupScripts());
 				}
 			} catch (Exception ex) {
-				DisplayException(ex);
+				// In async mode this runs on the worker thread, while the browser must be shown
+				// on the thread that owns the main window.
+				Invoke(new Action<Exception>(DisplayException), ex);
 			}
 			return users;
 		}
@@ -679,7 +690,7 @@ namespace PelriRia.SharePoint.Explorer
                 
 				DirectoryInfo[] directories = directory.GetDirectories("*.*.*.*");
 				foreach (DirectoryInfo item in directories) {
-					if (prevVersionDir.CompareTo(item.Name) == -1) {
+					if (new Version(prevVersionDir) < new Version(item.Name)) {
 						prevVersionDir = item.Name;
 					}
 				}
@@ -733,7 +744,7 @@ namespace PelriRia.SharePoint.Explorer
 				string prevVersionDir = "0.0.0.0";
 				DirectoryInfo[] directories = defDirs[0].GetDirectories("*.*.*.*");
 				foreach (DirectoryInfo item in directories) {
-					if (prevVersionDir.CompareTo(item.Name) == -1) {
+					if (new Version(prevVersionDir) < new Version(item.Name)) {
 						prevVersionDir = item.Name;
 					}
 				}

@@ -34,6 +34,13 @@ namespace PelriRia.SharePoint.Explorer.Tests
 		}
 	}
 
+	/// <summary>
+	/// A type whose base takes the type itself as its generic argument.
+	/// </summary>
+	public class MLSelfList : List<MLSelfList>
+	{
+	}
+
 	public class MLCodeFormTests
 	{
 		/// <summary>
@@ -122,6 +129,7 @@ namespace PelriRia.SharePoint.Explorer.Tests
 			parameters.Add("split1", new MLMethodParameter(target, typeof(MLTemplateTarget).GetMethod("Split")));
 			parameters.Add("twice2", new MLMethodParameter(target, typeof(MLTemplateTarget).GetMethod("Twice", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)));
 			parameters.Add("mark3", new MLMethodParameter(target, typeof(MLTemplateTarget).GetMethod("Mark", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)));
+			parameters.Add("list4", new MLSelfList());
 			MLBaseCodeTemplate template;
 			if (language == "VBNet") {
 				template = new MLVBCodeTemplate();

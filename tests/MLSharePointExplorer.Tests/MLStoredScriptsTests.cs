@@ -82,6 +82,12 @@ namespace PelriRia.SharePoint.Explorer.Tests
 				MLTestHelper.ResetSettings();
 				Properties.Settings.Default.startupScripts.Add("mls.vb");
 				Assert.Equal(1, Results(MLTestHelper.StartMainForm(), "Startup:" + MLUtils.GetRoot() + "mls.vb"));
+				File.WriteAllText(InRoot("mls.cs"), "public class Tester { static void Main() { throw new System.ArgumentException(\"boom\"); } }");
+				Properties.Settings.Default.startupScripts.Add("mls.cs");
+				Properties.Settings.Default.UseAsyncMethod = true;
+				MLMainForm mainForm = MLTestHelper.StartMainForm();
+				Assert.True(MLTestHelper.PumpUntil(delegate { return MLTestHelper.Browser(mainForm, "Exception: boom") != null; }, 10000));
+				Assert.False(MLTestHelper.Browser(mainForm, "Exception: boom").InvokeRequired);
 			});
 		}
 
@@ -98,6 +104,14 @@ namespace PelriRia.SharePoint.Explorer.Tests
 					box.DialogResult = DialogResult.OK;
 				});
 				ClickScript(mainForm, "mlgone.cs");
+				Assert.StartsWith("Could not find file", message);
+				Assert.Empty(Properties.Settings.Default.storedScripts);
+
+				message = null;
+				Properties.Settings.Default.storedScripts.Add("mlgone.cs");
+				MLTestHelper.Click(mainForm, "Async");
+				ClickScript(mainForm, "mlgone.cs");
+				MLTestHelper.PumpUntil(delegate { return message != null; }, 10000);
 				Assert.StartsWith("Could not find file", message);
 				Assert.Empty(Properties.Settings.Default.storedScripts);
 			});

@@ -16,6 +16,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
         protected Dictionary<string, object> parametersObject;
         protected List<Object> mainParams;
         protected StringCollection references;
+        private List<Type> referencedTypes = new List<Type>();
         public abstract string GenerateTemplate();
 
         public Dictionary<string, object> ParametersObject
@@ -49,6 +50,14 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 
         protected void AddTypeReferences(Type parameterType)
         {
+            // A type is walked once: one whose base takes the type itself as a generic argument
+            // would otherwise lead back to it without end.
+            if (referencedTypes.Contains(parameterType))
+            {
+                return;
+            }
+            referencedTypes.Add(parameterType);
+
             // Module name is matched against the default references setting, while the full path
             // is what gets stored, so a module listed there by name is never added again.
             string paramName = parameterType.Module.Name;

@@ -68,9 +68,10 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             //Declare parameters in template
             foreach (ParameterNameAndType paramTypeAndName in paramList)
             {
-                // Out locals are declared without an initializer; all others end with " = " and no
+                // Out locals of a public call are declared without an initializer; all others, an
+                // out local that Invoke's object array reads among them, end with " = " and no
                 // value, leaving the user to fill it in before the script compiles.
-                template.AppendFormat("\t\t{0} {1}{2};\r\n", paramTypeAndName.TypeName, paramTypeAndName.Name, paramTypeAndName.IsOutParameter ? "" : " = ");
+                template.AppendFormat("\t\t{0} {1}{2};\r\n", paramTypeAndName.TypeName, paramTypeAndName.Name, paramTypeAndName.IsOutParameter && methodInfo.IsPublic ? "" : " = ");
             }
             if (paramList.Count > 0)
             {
@@ -125,7 +126,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             template.AppendFormat("\t\t{0}{1}{2}.Invoke({3}, ",
                 nonVoidIndent ? "\t" : "",
                 typeConversion,
-                methParam.MainParamName.Replace("mo_", ""),
+                methParam.MainParamName.Substring("mo_".Length),
                 objectValue);
             if (paramList.Count > 0)
             {

@@ -88,7 +88,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 			template.AppendFormat("\t\t{0}{1}{2}.Invoke({3}, ",
 				nonVoidIndent ? "\t" : "",
 				nonVoidIndent ? "CType(" : "",
-				methParam.MainParamName.Replace("mo_", ""),
+				methParam.MainParamName.Substring("mo_".Length),
 				methodInfo.IsStatic ? "Nothing" : methParam.MainParamName);
 			if (paramList.Count > 0) {
 				template.Append("New Object() {");
