@@ -396,7 +396,7 @@ namespace PelriRia.SharePoint.Explorer
 			//Async
 			//
 			this.Async.CheckOnClick = true;
-			this.Async.Image = (System.Drawing.Image)Properties.Resources.Enabled;
+			this.Async.Image = Properties.Resources.Enabled;
 			this.Async.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.Async.Name = "Async";
 			this.Async.Size = new System.Drawing.Size(93, 22);

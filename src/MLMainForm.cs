@@ -21,7 +21,7 @@ namespace PelriRia.SharePoint.Explorer
 {
 	public partial class MLMainForm : Form
 	{
-		private PelriRia.SharePoint.Explorer.Utilities.CodeLanguage codeLanguage;
+		private CodeLanguage codeLanguage;
 
 		#region "Form Events"
 
@@ -36,9 +36,9 @@ namespace PelriRia.SharePoint.Explorer
 			Async.Checked = Properties.Settings.Default.UseAsyncMethod;
 			asyncModeToolStripMenuItem.Checked = Properties.Settings.Default.UseAsyncMethod;
 			if (Async.Checked) {
-				Async.Image = (System.Drawing.Image)Properties.Resources.Enabled;
+				Async.Image = Properties.Resources.Enabled;
 			} else {
-				Async.Image = (System.Drawing.Image)Properties.Resources.CancelIcon;
+				Async.Image = Properties.Resources.CancelIcon;
 			}
 			ChooseButtonIcon();
 
@@ -300,17 +300,17 @@ namespace PelriRia.SharePoint.Explorer
 				Properties.Settings.Default.UseAsyncMethod = asyncModeToolStripMenuItem.Checked;
 				Async.Checked = asyncModeToolStripMenuItem.Checked;
 				if (Async.Checked) {
-					Async.Image = (System.Drawing.Image)Properties.Resources.Enabled;
+					Async.Image = Properties.Resources.Enabled;
 				} else {
-					Async.Image = (System.Drawing.Image)Properties.Resources.CancelIcon;
+					Async.Image = Properties.Resources.CancelIcon;
 				}
 			} else {
 				Properties.Settings.Default.UseAsyncMethod = Async.Checked;
 				asyncModeToolStripMenuItem.Checked = Async.Checked;
 				if (Async.Checked) {
-					Async.Image = (System.Drawing.Image)Properties.Resources.Enabled;
+					Async.Image = Properties.Resources.Enabled;
 				} else {
-					Async.Image = (System.Drawing.Image)Properties.Resources.CancelIcon;
+					Async.Image = Properties.Resources.CancelIcon;
 				}
 			}
 			Properties.Settings.Default.Save();
@@ -464,17 +464,17 @@ namespace PelriRia.SharePoint.Explorer
 		private void ChooseButtonIcon()
 		{
 			if (Properties.Settings.Default.CodeLanguage == "VBNet") {
-				codeLanguage = PelriRia.SharePoint.Explorer.Utilities.CodeLanguage.VBNet;
-				toolStripButtonNewCodeWindow.Image = (System.Drawing.Image)Properties.Resources.VBNetCodeFileIcon.ToBitmap();
-				codeWindowToolStripMenuItem.Image = (System.Drawing.Image)Properties.Resources.VBNetCodeFileIcon.ToBitmap();
-				toolStripDropDownButton1.Image = (System.Drawing.Image)Properties.Resources.VBNetIcon.ToBitmap();
-				startupScriptsToolStripMenuItem.Image = (System.Drawing.Image)Properties.Resources.VBNetIcon.ToBitmap();
+				codeLanguage = CodeLanguage.VBNet;
+				toolStripButtonNewCodeWindow.Image = Properties.Resources.VBNetCodeFileIcon.ToBitmap();
+				codeWindowToolStripMenuItem.Image = Properties.Resources.VBNetCodeFileIcon.ToBitmap();
+				toolStripDropDownButton1.Image = Properties.Resources.VBNetIcon.ToBitmap();
+				startupScriptsToolStripMenuItem.Image = Properties.Resources.VBNetIcon.ToBitmap();
 			} else {
-				codeLanguage = PelriRia.SharePoint.Explorer.Utilities.CodeLanguage.CSharp;
-				toolStripButtonNewCodeWindow.Image = (System.Drawing.Image)Properties.Resources.CSharpCodeFileIcon.ToBitmap();
-				codeWindowToolStripMenuItem.Image = (System.Drawing.Image)Properties.Resources.CSharpCodeFileIcon.ToBitmap();
-				toolStripDropDownButton1.Image = (System.Drawing.Image)Properties.Resources.CSharpIcon.ToBitmap();
-				startupScriptsToolStripMenuItem.Image = (System.Drawing.Image)Properties.Resources.CSharpIcon.ToBitmap();
+				codeLanguage = CodeLanguage.CSharp;
+				toolStripButtonNewCodeWindow.Image = Properties.Resources.CSharpCodeFileIcon.ToBitmap();
+				codeWindowToolStripMenuItem.Image = Properties.Resources.CSharpCodeFileIcon.ToBitmap();
+				toolStripDropDownButton1.Image = Properties.Resources.CSharpIcon.ToBitmap();
+				startupScriptsToolStripMenuItem.Image = Properties.Resources.CSharpIcon.ToBitmap();
 			}
 		}
 
@@ -551,11 +551,10 @@ namespace PelriRia.SharePoint.Explorer
 				StringCollection errorsCollection = results.ErrorsCollection;
 				if (errorsCollection.Count > 0) {
 					int errorsNumber = 0;
-					string error = null;
-					error = "---------Errors-------- \n";
+					string error = "---------Errors-------- \n";
 					foreach (string errString in errorsCollection) {
 						errorsNumber += 1;
-						error += string.Format("{0} -> {1}\n", errorsNumber.ToString(), errString);
+						error += string.Format("{0} -> {1}\n", errorsNumber, errString);
 					}
 					MessageBox.Show(error, Properties.Resources.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				} else if (resultBrowser == null || resultBrowser.ReturnValue == null) {
@@ -593,7 +592,7 @@ namespace PelriRia.SharePoint.Explorer
 		/// </summary>
 		private static void ClearOldScripts(ToolStripItemCollection items) 
 		{
-			for (int index = items.Count - 1; index >= 0; index += -1) {
+			for (int index = items.Count - 1; index >= 0; index -= 1) {
 				if (items[index].Tag is string) {
 					items.RemoveAt(index);
 				}
@@ -669,7 +668,7 @@ namespace PelriRia.SharePoint.Explorer
 			MLObjectBrowser browser = new MLObjectBrowser();
 			Exception exception = ex;
 			List<object> objList = new List<object>();
-			while ((exception != null)) {
+			while (exception != null) {
 				objList.Add(exception);
 				exception = exception.InnerException;
 			}

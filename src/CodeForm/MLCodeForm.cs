@@ -76,7 +76,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm
 					string error = "---------Errors-------- \n";
 					foreach (string errString in errorsCollection) {
 						errorsNumber += 1;
-						error += string.Format("{0} -> {1}\n", errorsNumber.ToString(), errString);
+						error += string.Format("{0} -> {1}\n", errorsNumber, errString);
 					}
 					MessageBox.Show(error, Properties.Resources.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				} else if (resultBrowser.ReturnValue == null) {
