@@ -42,7 +42,7 @@ namespace PelriRia.SharePoint.Explorer
 			}
 			ChooseButtonIcon();
 
-			dockPanel.ActiveDocumentChanged += dockPanel1_ActiveDocumentChanged;
+			dockPanel.ActiveDocumentChanged += dockPanel_ActiveDocumentChanged;
 		}
 
 		/// <summary>
@@ -50,12 +50,12 @@ namespace PelriRia.SharePoint.Explorer
 		/// </summary>
 		protected override void OnClosing(CancelEventArgs e) 
 		{
-			dockPanel.ActiveDocumentChanged -= dockPanel1_ActiveDocumentChanged;
+			dockPanel.ActiveDocumentChanged -= dockPanel_ActiveDocumentChanged;
 
 			base.OnClosing(e);
 		}
 
-		private void dockPanel1_ActiveDocumentChanged(object sender, EventArgs e) 
+		private void dockPanel_ActiveDocumentChanged(object sender, EventArgs e) 
 		{
 			if (dockPanel.DocumentsCount > 0) {
 				// A failure to read the active tab leaves the title as it was.
@@ -128,9 +128,9 @@ namespace PelriRia.SharePoint.Explorer
 					bgwStartScripts.RunWorkerCompleted += runScriptsOnStartup_RunWorkerCompleted;
 					bgwStartScripts.RunWorkerAsync();
 				} else {
-					List<MLObjectBrowser> userItems = FormShown();
-					foreach (MLObjectBrowser userItem in userItems) {
-						ShowMDIChild(userItem);
+					List<MLObjectBrowser> browsers = FormShown();
+					foreach (MLObjectBrowser browser in browsers) {
+						ShowMDIChild(browser);
 					}
 				}
 			}
@@ -144,9 +144,9 @@ namespace PelriRia.SharePoint.Explorer
 		private void runScriptsOnStartup_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (e.Result is List<MLObjectBrowser>) {
-				List<MLObjectBrowser> userItems = e.Result as List<MLObjectBrowser>;
-				foreach (MLObjectBrowser userItem in userItems) {
-					ShowMDIChild(userItem);
+				List<MLObjectBrowser> browsers = e.Result as List<MLObjectBrowser>;
+				foreach (MLObjectBrowser browser in browsers) {
+					ShowMDIChild(browser);
 				}
 			}
 		}
@@ -271,10 +271,10 @@ namespace PelriRia.SharePoint.Explorer
 		private void closeAllButThisItem_Click(object sender, EventArgs e) 
 		{
 			if (dockPanel.ActiveDocument != null) {
-				IDockContent ActiveContent = dockPanel.ActiveDocument.DockHandler.Content;
+				IDockContent activeContent = dockPanel.ActiveDocument.DockHandler.Content;
 				IDockContent[] documents = dockPanel.DocumentsToArray();
 				for (int index = documents.Length - 1; index >= 0; index -= 1) {
-					if (!(documents[index].Equals(ActiveContent))) {
+					if (!(documents[index].Equals(activeContent))) {
 						documents[index].DockHandler.Close();
 					}
 				}
@@ -371,7 +371,7 @@ namespace PelriRia.SharePoint.Explorer
 			}
 			
 			// Capacity is the optional start page plus one per startup script.
-			List<MLObjectBrowser> users = new List<MLObjectBrowser>(scriptsCount);
+			List<MLObjectBrowser> browsers = new List<MLObjectBrowser>(scriptsCount);
 			try {
 				if (defLoading) {
 					MLObjectBrowser browser = new MLObjectBrowser();
@@ -395,30 +395,30 @@ namespace PelriRia.SharePoint.Explorer
 						browser.Text = browser.BrowsedObjects[0].ToString();
 						scriptLoaded = true;
 					}
-					users.Add(browser);
+					browsers.Add(browser);
 				}
 				if (showStartups) {
-					users.AddRange(ExecuteDefaultStartupScripts());
+					browsers.AddRange(ExecuteDefaultStartupScripts());
 				}
 			} catch (Exception ex) {
 				// In async mode this runs on the worker thread, while the browser must be shown
 				// on the thread that owns the main window.
 				Invoke(new Action<Exception>(DisplayException), ex);
 			}
-			return users;
+			return browsers;
 		}
 
 		/// <summary>
 		/// In SystemMdi style the window becomes a classic MDI child. Otherwise it is docked in
 		/// dockPanel.
 		/// </summary>
-		private void ShowMDIChild(DockContent Form) 
+		private void ShowMDIChild(DockContent form) 
 		{
 			if (dockPanel.DocumentStyle == DocumentStyle.SystemMdi) {
-				Form.MdiParent = this;
-				Form.Show();
+				form.MdiParent = this;
+				form.Show();
 			} else {
-				Form.Show(dockPanel);
+				form.Show(dockPanel);
 			}
 		}
 
@@ -517,9 +517,9 @@ namespace PelriRia.SharePoint.Explorer
 			string varName = "";
 			bool start = true;
 			int remainingChars = 20;
-			foreach (char ifChar in objectName) {
-				if (char.IsLetterOrDigit(ifChar)) {
-					char resultChar = ifChar;
+			foreach (char nameChar in objectName) {
+				if (char.IsLetterOrDigit(nameChar)) {
+					char resultChar = nameChar;
 					if (start) {
 						resultChar = char.ToLower(resultChar);
 						start = false;
@@ -603,14 +603,14 @@ namespace PelriRia.SharePoint.Explorer
 		/// Returns the next insert position so calls can be chained. A null collection adds nothing
 		/// and leaves the position unchanged.
 		/// </summary>
-		private int AppendScriptsToMenu(int currentIndex, ToolStripItemCollection items, StringCollection scriptPaths, bool IsStartup) 
+		private int AppendScriptsToMenu(int currentIndex, ToolStripItemCollection items, StringCollection scriptPaths, bool isStartup) 
 		{
 			if (scriptPaths == null) {
 				return currentIndex;
 			}
 			foreach (string path in scriptPaths) {
 				System.Drawing.Image image;
-				if (IsStartup) {
+				if (isStartup) {
 					if (path.EndsWith(Properties.Resources.VBNetExtention)) {
 						image = Properties.Resources.VBNetStartupIcon.ToBitmap();
 					} else {
@@ -802,9 +802,9 @@ namespace PelriRia.SharePoint.Explorer
 								}
 								break;
 							} else if (name == "UseAsyncMethod") {
-								string UseAsyncMethod = XMLProcessString(settingTmp);
-								if (!string.IsNullOrEmpty(UseAsyncMethod)) {
-									Properties.Settings.Default.UseAsyncMethod = Convert.ToBoolean(UseAsyncMethod);
+								string useAsyncMethod = XMLProcessString(settingTmp);
+								if (!string.IsNullOrEmpty(useAsyncMethod)) {
+									Properties.Settings.Default.UseAsyncMethod = Convert.ToBoolean(useAsyncMethod);
 								}
 								break;
 							} else if (name == "storedScripts") {
@@ -820,21 +820,21 @@ namespace PelriRia.SharePoint.Explorer
 								}
 								break;
 							} else if (name == "WordWrap") {
-								string WordWrap = XMLProcessString(settingTmp);
-								if (!string.IsNullOrEmpty(WordWrap)) {
-									Properties.Settings.Default.WordWrap = Convert.ToBoolean(WordWrap);
+								string wordWrap = XMLProcessString(settingTmp);
+								if (!string.IsNullOrEmpty(wordWrap)) {
+									Properties.Settings.Default.WordWrap = Convert.ToBoolean(wordWrap);
 								}
 								break;
 							} else if (name == "NumberOfThreads") {
-								string NumberOfThreads = XMLProcessString(settingTmp);
-								if (!string.IsNullOrEmpty(NumberOfThreads)) {
-									Properties.Settings.Default.NumberOfThreads = Convert.ToInt32(NumberOfThreads);
+								string numberOfThreads = XMLProcessString(settingTmp);
+								if (!string.IsNullOrEmpty(numberOfThreads)) {
+									Properties.Settings.Default.NumberOfThreads = Convert.ToInt32(numberOfThreads);
 								}
 								break;
 							} else if (name == "CodeLanguage") {
-								string CodeLanguage = XMLProcessString(settingTmp);
-								if (!string.IsNullOrEmpty(CodeLanguage)) {
-									Properties.Settings.Default.CodeLanguage = CodeLanguage;
+								string codeLanguage = XMLProcessString(settingTmp);
+								if (!string.IsNullOrEmpty(codeLanguage)) {
+									Properties.Settings.Default.CodeLanguage = codeLanguage;
 								}
 								break;
 							} else if (name == "rulesToDisplay") {

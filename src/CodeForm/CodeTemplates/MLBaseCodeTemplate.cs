@@ -204,7 +204,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             return paramList;
         }
 
-        protected virtual void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool IsInvoke)
+        protected virtual void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool isInvoke)
         {
         }
     }

@@ -164,7 +164,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             template.Append(");\r\n");
         }
 
-        protected override void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool IsInvoke)
+        protected override void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool isInvoke)
         {
             if (paramList.Count > 0)
             {
@@ -181,7 +181,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
                     // Invoke takes an object array, where ref and out modifiers are not allowed,
                     // so they are written only for direct calls; changed values are not copied
                     // back to the locals in that case.
-                    if (!IsInvoke)
+                    if (!isInvoke)
                     {
                         if (paramTypeAndName.IsRefParameter)
                         {

@@ -114,7 +114,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 			template.Append(")\r\n");
 		}
 
-		protected override void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool IsInvoke)
+		protected override void GetParameters(StringBuilder template, List<ParameterNameAndType> paramList, bool nonVoidIndent, bool isInvoke)
 		{
 			for (int index = 0; index < paramList.Count; index++) {
 				template.AppendFormat("{0}\r\n\t\t\t{1}{2}", index > 0 ? "," : "", nonVoidIndent ? "\t" : "", paramList[index].Name);
