@@ -51,7 +51,7 @@ namespace PelriRia.SharePoint.Explorer
 		private System.Windows.Forms.ToolStripMenuItem lockLayoutsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
-		private System.Windows.Forms.ToolStripMenuItem theHorizontalToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem tileHorizontallyToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem tileVerticalToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem lockLayoutsToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
@@ -121,7 +121,7 @@ namespace PelriRia.SharePoint.Explorer
 			this.Async = new System.Windows.Forms.ToolStripButton();
 			this.Abort = new System.Windows.Forms.ToolStripButton();
 			this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.theHorizontalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.tileHorizontallyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.tileVerticalToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.lockLayoutsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
@@ -417,7 +417,7 @@ namespace PelriRia.SharePoint.Explorer
 			//contextMenuStrip
 			//
 			this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.theHorizontalToolStripMenuItem,
+				this.tileHorizontallyToolStripMenuItem1,
 				this.tileVerticalToolStripMenuItem1,
 				this.lockLayoutsToolStripMenuItem1,
 				this.toolStripSeparator6,
@@ -428,12 +428,12 @@ namespace PelriRia.SharePoint.Explorer
 			this.contextMenuStrip.Name = "contextMenuStrip1";
 			this.contextMenuStrip.Size = new System.Drawing.Size(167, 142);
 			//
-			//theHorizontalToolStripMenuItem
+			//tileHorizontallyToolStripMenuItem1
 			//
-			this.theHorizontalToolStripMenuItem.Name = "theHorizontalToolStripMenuItem";
-			this.theHorizontalToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.theHorizontalToolStripMenuItem.Text = "Tile Horizontal";
-			this.theHorizontalToolStripMenuItem.Click += new System.EventHandler(this.tileHorizontally);
+			this.tileHorizontallyToolStripMenuItem1.Name = "tileHorizontallyToolStripMenuItem1";
+			this.tileHorizontallyToolStripMenuItem1.Size = new System.Drawing.Size(166, 22);
+			this.tileHorizontallyToolStripMenuItem1.Text = "Tile Horizontal";
+			this.tileHorizontallyToolStripMenuItem1.Click += new System.EventHandler(this.tileHorizontally);
 			//
 			//tileVerticalToolStripMenuItem1
 			//
