@@ -92,7 +92,7 @@ namespace PelriRia.SharePoint.Explorer.Utilities
 		/// The type a script can name: the type itself when it is public, else its nearest public
 		/// base type.
 		/// </summary>
-		public static Type GetType(Type type)
+		public static Type GetPublicType(Type type)
 		{
 			while (!(type.IsPublic || type.IsNestedPublic) && type.BaseType != null)
 			{

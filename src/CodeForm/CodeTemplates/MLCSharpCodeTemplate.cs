@@ -87,7 +87,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
                     // The return-value local takes the next counter value after the parameter
                     // locals, e.g. parameters value1 and value2, then result value3.
                     template.AppendFormat("\t\t{0} {1} = \r\n",
-                        MLUtils.GetTypeOutput(MLUtils.GetType(methodInfo.ReturnType)),
+                        MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)),
                         string.Format("value{0}", methodsParamCounter++));
                     nonVoidIndent = true;
                 }
@@ -121,7 +121,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             // Invoke returns object, so a cast to the return type is needed when the result is
             // assigned.
             if (nonVoidIndent)
-                typeConversion = "(" + MLUtils.GetTypeOutput(MLUtils.GetType(methodInfo.ReturnType)) + ")";
+                typeConversion = "(" + MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)) + ")";
 
             template.AppendFormat("\t\t{0}{1}{2}.Invoke({3}, ",
                 nonVoidIndent ? "\t" : "",
@@ -214,13 +214,13 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
                 template.Append(",");
             }
 
-            Type paramType = MLUtils.GetType(paramValue.GetType());
+            Type paramType = MLUtils.GetPublicType(paramValue.GetType());
 
             // The MethodInfo value is a runtime subclass; the parameter is declared as MethodInfo
             // so the script does not name a non-public reflection type.
             if (paramValue is MethodInfo)
             {
-                paramType = MLUtils.GetType(typeof(MethodInfo));
+                paramType = typeof(MethodInfo);
             }
 
             this.mainParams.Add(paramValue);

@@ -46,7 +46,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 				template.Append(",");
 			}
 			firstParam = false;
-			Type paramType = MLUtils.GetType(paramValue.GetType());
+			Type paramType = MLUtils.GetPublicType(paramValue.GetType());
 			if (paramValue is MethodInfo) {
 				paramType = typeof(MethodInfo);
 			}
@@ -72,7 +72,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 			}
 			bool nonVoidIndent = false;
 			if (methodInfo.ReturnType != typeof(void)) {
-				template.AppendFormat("\t\tDim value{0} As {1} =\r\n", methodsParamCounter++, MLUtils.GetTypeOutput(MLUtils.GetType(methodInfo.ReturnType)));
+				template.AppendFormat("\t\tDim value{0} As {1} =\r\n", methodsParamCounter++, MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)));
 				nonVoidIndent = true;
 			}
 			if (methodInfo.IsPublic) {
@@ -99,7 +99,7 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
 			}
 			template.Append(")");
 			if (nonVoidIndent) {
-				template.AppendFormat(", {0})", MLUtils.GetTypeOutput(MLUtils.GetType(methodInfo.ReturnType)));
+				template.AppendFormat(", {0})", MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)));
 			}
 			template.Append("\r\n");
 		}
