@@ -77,30 +77,25 @@ namespace PelriRia.SharePoint.Explorer.CodeForm.CodeTemplates
             {
                 template.Append("\t\t\r\n");
             }
+            // When the method returns a value, a result local opens on its own line and the
+            // call below is indented one extra tab as its right-hand side.
+            bool nonVoidIndent = false;
+            if (methodInfo.ReturnType != typeof(void))
             {
-
-                // When the method returns a value, a result local opens on its own line and the
-                // call below is indented one extra tab as its right-hand side.
-                bool nonVoidIndent = false;
-                if (methodInfo.ReturnType != typeof(void))
-                {
-                    // The return-value local takes the next counter value after the parameter
-                    // locals, e.g. parameters value1 and value2, then result value3.
-                    template.AppendFormat("\t\t{0} {1} = \r\n",
-                        MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)),
-                        string.Format("value{0}", methodsParamCounter++));
-                    nonVoidIndent = true;
-                }
-
-                if (methodInfo.IsPublic)
-                    AddPublicMethod(template, methParam, methodInfo, paramList, nonVoidIndent);
-                else
-                    AddNonPublicMethod(template, methParam, methodInfo, paramList, nonVoidIndent);
-
-                template.Append("\t\t\r");
+                // The return-value local takes the next counter value after the parameter
+                // locals, e.g. parameters value1 and value2, then result value3.
+                template.AppendFormat("\t\t{0} {1} = \r\n",
+                    MLUtils.GetTypeOutput(MLUtils.GetPublicType(methodInfo.ReturnType)),
+                    string.Format("value{0}", methodsParamCounter++));
+                nonVoidIndent = true;
             }
 
+            if (methodInfo.IsPublic)
+                AddPublicMethod(template, methParam, methodInfo, paramList, nonVoidIndent);
+            else
+                AddNonPublicMethod(template, methParam, methodInfo, paramList, nonVoidIndent);
 
+            template.Append("\t\t\r");
         }
 
         /// <summary>

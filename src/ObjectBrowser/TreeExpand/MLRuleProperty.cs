@@ -56,11 +56,10 @@ namespace PelriRia.SharePoint.Explorer.ObjectBrowser.TreeExpand
             type = MLType.Property;            
             hidden = false;
         }
-        public MLRuleProperty(string name, string value, MLType type, bool hidden)
+        public MLRuleProperty(string name, string title, MLType type, bool hidden)
         {
             this.name = name;
-            // The value argument becomes the Title.
-            this.title = value;
+            this.title = title;
             this.type = type;
             this.hidden = hidden;
         }
